@@ -16,6 +16,8 @@ while ((line = Console.ReadLine()) != null)
 		doc.DimStyles.Add(line[4..]);
 	else if (line.StartsWith("Delete "))
 		doc.DimStyles.Delete(line[7..]);
+	else if (line.StartsWith("New "))
+		(doc = RhinoDoc.ActiveDoc = new()).DimStyles.Add(line[4..]);
 	else if (line == "Close")
 		doc.Close();
 	else if (!RhinoApp.RunScript(line, true))

@@ -1,5 +1,4 @@
-// Stand-in for RhinoCommon, as Rhino can't run here: one document, its commands and panels, in memory.
-using System.Collections;
+// Stand-in for RhinoCommon, as Rhino can't run here: its documents, commands and panels, in memory.
 using System.ComponentModel;
 using Eto.Drawing;
 using Eto.Forms;
@@ -16,13 +15,13 @@ namespace Rhino
 
 	public class RhinoDoc
 	{
-		public static RhinoDoc ActiveDoc { get; } = new();
+		public static RhinoDoc ActiveDoc { get; set; } = new();
 		public static event EventHandler<DocumentEventArgs> CloseDocument;
 		public static event EventHandler<DimStyleTableEventArgs> DimensionStyleTableEvent;
 		public DimStyleTable DimStyles { get; } = new();
 		public uint RuntimeSerialNumber { get; } = 1;
-		public void Close() => CloseDocument?.Invoke(this, new DocumentEventArgs());
-		internal static void Raise(DimStyleTableEventType type) => DimensionStyleTableEvent?.Invoke(ActiveDoc, new DimStyleTableEventArgs { EventType = type });
+		public void Close() => CloseDocument?.Invoke(this, new());
+		internal static void Raise(DimStyleTableEventType type) => DimensionStyleTableEvent?.Invoke(ActiveDoc, new() { EventType = type });
 	}
 
 	public static class RhinoApp
@@ -73,25 +72,21 @@ namespace Rhino.DocObjects.Tables
 		public DimStyleTableEventType EventType { get; init; }
 	}
 
-	public class DimStyleTable : IEnumerable<DimensionStyle>
+	public class DimStyleTable : List<DimensionStyle>
 	{
-		readonly List<DimensionStyle> _styles = [];
-		public DimensionStyle Current => _styles[0];
+		public DimensionStyle Current => this[0];
 
 		public void Add(string name)
 		{
-			_styles.Add(new DimensionStyle { Name = name });
+			Add(new DimensionStyle { Name = name });
 			RhinoDoc.Raise(DimStyleTableEventType.Added);
 		}
 
 		public void Delete(string name)
 		{
-			_styles.First(s => s.Name == name).IsDeleted = true;
+			this.First(s => s.Name == name).IsDeleted = true;
 			RhinoDoc.Raise(DimStyleTableEventType.Deleted);
 		}
-
-		public IEnumerator<DimensionStyle> GetEnumerator() => _styles.GetEnumerator();
-		IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 	}
 }
 

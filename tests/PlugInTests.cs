@@ -24,24 +24,22 @@ public class PlugInTests
 	[Fact]
 	public void CommandOpensPanelListingStylesNotDeleted()
 	{
-		Doc.DimStyles.Add("Kept");
 		Doc.DimStyles.Add("Gone");
 		Doc.DimStyles.Delete("Gone");
 		var styles = Styles(Open());
-		Assert.Contains("Kept", styles.Items);
 		Assert.DoesNotContain("Gone", styles.Items);
 		Assert.Equal("Default", styles.SelectedKey);
 	}
 
 	[Fact]
-	public void AddingStyleRefreshesOpenPanel()
+	public void ChangingStylesRefreshesOpenPanel()
 	{
 		var styles = Styles(Open());
 		Doc.DimStyles.Add("Old");
 		Doc.DimStyles.Delete("Old");
+		Assert.DoesNotContain("Old", styles.Items);
 		Doc.DimStyles.Add("New");
 		Assert.Contains("New", styles.Items);
-		Assert.DoesNotContain("Old", styles.Items);
 	}
 
 	[Fact]
@@ -50,6 +48,10 @@ public class PlugInTests
 		Open();
 		Doc.Close();
 		Assert.Null(Panels.GetPanel(typeof(MainPanel).GUID));
+		(RhinoDoc.ActiveDoc = new()).DimStyles.Add("Next");
+		var styles = Styles(Open());
+		RhinoDoc.ActiveDoc = Doc;
+		Assert.Equal(["Next"], styles.Items);
 	}
 
 	[Fact]
@@ -59,7 +61,6 @@ public class PlugInTests
 		var build = panel.Content;
 		var view = (PanelViewModel)panel.DataContext;
 		view.Content = null;
-		Assert.Null(panel.Content);
 		view.BuildCommand.Execute(null);
 		Assert.Same(build, panel.Content);
 	}

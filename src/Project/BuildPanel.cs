@@ -9,7 +9,7 @@ namespace CSProjectTemplate
 {
 	internal class BuildPanelController : EtoPanel
 	{
-		static readonly RhinoDoc Doc = RhinoDoc.ActiveDoc;
+		static RhinoDoc Doc => RhinoDoc.ActiveDoc;
 
 		public BuildPanelController(PanelViewModel panelViewModel) : base(panelViewModel)
 		{
@@ -18,6 +18,8 @@ namespace CSProjectTemplate
 		public static void RhinoDocOnCloseDocument(object sender, DocumentEventArgs e)
 		{
 			Rhino.UI.Panels.ClosePanel(typeof(MainPanel).GUID);
+			RhinoDoc.CloseDocument -= RhinoDocOnCloseDocument;
+			RhinoDoc.DimensionStyleTableEvent -= RhinoDocOnDimensionStyleTableEvent;
         }
 
         public static void RhinoDocOnDimensionStyleTableEvent(object sender, DimStyleTableEventArgs args)
@@ -25,6 +27,7 @@ namespace CSProjectTemplate
 			switch (args.EventType)
 			{
 				case DimStyleTableEventType.Added:
+				case DimStyleTableEventType.Deleted:
 				case DimStyleTableEventType.Undeleted:
 				case DimStyleTableEventType.Modified:
 					DrpDimensionStyleHeaderSetup();
