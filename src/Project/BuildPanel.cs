@@ -70,7 +70,7 @@ namespace CSProjectTemplate
 			};
 			RhinoDoc.CloseDocument += BuildPanelController.RhinoDocOnCloseDocument;
 			RhinoDoc.DimensionStyleTableEvent += BuildPanelController.RhinoDocOnDimensionStyleTableEvent;
-			base.LoadComplete += (sender, e) => BuildPanelController.BuildPanel_OnLoadComplete(sender, e);
+			LoadComplete += BuildPanelController.BuildPanel_OnLoadComplete;
 
 			var Tbl01 = new DynamicLayout();
 			Tbl01.BeginScrollable(BorderType.None);
