@@ -59,9 +59,9 @@ public class PlugInTests
 	{
 		var panel = Open();
 		var build = panel.Content;
-		var view = (PanelViewModel)panel.DataContext;
-		view.Content = null;
-		view.BuildCommand.Execute(null);
+		var viewModel = (PanelViewModel)panel.DataContext;
+		viewModel.Content = null;
+		viewModel.BuildCommand.Execute(null);
 		Assert.Same(build, panel.Content);
 	}
 }

@@ -7,16 +7,16 @@ namespace CSProjectTemplate
     [Guid("fc6c1169-4b00-4acf-ab86-78cfa8c108bd")]
     public class MainPanel : Panel
     {
-        private readonly PanelViewModel _view;
+        private readonly PanelViewModel _viewModel;
 
         public MainPanel(uint documentRuntimeSerialNumber)
         {
-			_view = new PanelViewModel(documentRuntimeSerialNumber);
-			DataContext = _view;
+			_viewModel = new PanelViewModel(documentRuntimeSerialNumber);
+			DataContext = _viewModel;
 
-			this.Bind(c => c.Content, _view, m => m.Content);
+			this.Bind(c => c.Content, _viewModel, m => m.Content);
 
-			_view.SetPanel(0);
+			_viewModel.SetPanel(0);
 		}
     }
 }
